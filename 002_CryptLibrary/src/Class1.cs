@@ -1,0 +1,4 @@
+namespace CryptLibrary {
+    public class Class1 {
+    }
+}

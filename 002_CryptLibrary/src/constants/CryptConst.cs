@@ -1,0 +1,4 @@
+namespace CryptLibrary.constants {
+    public class CryptConst {
+    }
+}
