@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using CryptLibrary.constants;
+using CryptLibrary.service;
+
+namespace DeCryptExample
+{
+    /// <summary>
+    /// 復号化の例: DeCryptExample.exe 暗号化ファイル 保存先
+    /// </summary>
+    static class Program
+    {
+        static void Main(string[] args)
+        {
+            if (String.Compare(Path.GetExtension(args[0]), CryptService.GetCryptExt(), true) != 0)
+            {
+                Console.WriteLine(String.Format(MessageConst.E_BAD_FILE_FMT, CryptService.GetCryptExt()));
+                return;
+            }
+            try
+            {
+                new CryptService().DeCrypt(args[0], args[1]);
+                Console.WriteLine(MessageConst.M_COMPLETE_DECRYPT);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(MessageConst.E_SYS + ex.Message);
+            }
+        }
+    }
+}
