@@ -68,8 +68,8 @@ namespace CryptLibrary.service {
             string machineName=SystemUtils.GetMachineName();
             IList<string> ipAdressList = SystemUtils.GetIpAddressList();
             IDictionary<string, string> properties = PropertyUtils.LoadProperties(LibResource.PROPERTY_PATH);
-            string name = properties[LibResource.PROP_KEY_PCNAME];
-            string ip = properties[LibResource.PROP_KEY_IP];
+            string name = properties[LibResource.PROP_KEY_PCNAME.TrimEnd(PropertyUtils.JOIN.ToCharArray())];
+            string ip = properties[LibResource.PROP_KEY_IP.TrimEnd(PropertyUtils.JOIN.ToCharArray())];
             if (!machineName.StartsWith(name)) {
                 return false;
             }
