@@ -1,8 +1,8 @@
 using System;
 using System.IO;
 using System.Text;
+using CryptLibrary.constants;
 using CryptLibrary.service;
-using CryptLibrary.utils;
 using Xunit;
 
 namespace Security.Tests
@@ -36,6 +36,7 @@ namespace Security.Tests
                 File.WriteAllBytes(src, Encoding.UTF8.GetBytes(name + "の秘密" + new string('x', 5000)));
                 Assert.True(service.CheckInput(src, enc));
                 Assert.True(service.EnCrypt(src, enc));
+                Assert.False(Directory.Exists(FileConst.TEMPLATE_FOLDER));
             }
             foreach (string name in files)
             {
@@ -43,19 +44,20 @@ namespace Security.Tests
                 string crypted = Path.Combine(enc, Path.GetFileNameWithoutExtension(name) + ".cryptM");
                 Assert.NotEqual(plain, File.ReadAllBytes(crypted));
                 Assert.True(service.DeCrypt(crypted, dec));
+                Assert.False(Directory.Exists(FileConst.TEMPLATE_FOLDER));
                 Assert.Equal(plain, File.ReadAllBytes(Path.Combine(dec, name)));
             }
         }
 
         [Fact]
-        public void FileDecryptRefusesOtherExtension()
+        public void DeCryptRefusesOtherExtension()
         {
             string src = Path.Combine(root, "src", "memo.txt");
-            string dst = Path.Combine(root, "dec", "memo.zip");
             File.WriteAllText(src, "plain");
 
-            Assert.False(CryptUtils.FileDecrypt(src, dst, "password"));
-            Assert.False(File.Exists(dst));
+            Assert.False(new CryptService().DeCrypt(src, Path.Combine(root, "dec")));
+            Assert.False(File.Exists("memo" + FileConst.COMPRESS_EXT));
+            Assert.Empty(Directory.GetFiles(Path.Combine(root, "dec")));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using CryptLibrary.constants;
 using CryptLibrary.service;
 
@@ -12,14 +11,13 @@ namespace DeCryptExample
     {
         static void Main(string[] args)
         {
-            if (String.Compare(Path.GetExtension(args[0]), CryptService.GetCryptExt(), true) != 0)
-            {
-                Console.WriteLine(String.Format(MessageConst.E_BAD_FILE_FMT, CryptService.GetCryptExt()));
-                return;
-            }
             try
             {
-                new CryptService().DeCrypt(args[0], args[1]);
+                if (!new CryptService().DeCrypt(args[0], args[1]))
+                {
+                    Console.WriteLine(String.Format(MessageConst.E_BAD_FILE_FMT, CryptService.GetCryptExt()));
+                    return;
+                }
                 Console.WriteLine(MessageConst.M_COMPLETE_DECRYPT);
             }
             catch (Exception ex)

@@ -21,6 +21,7 @@ namespace CryptLibrary.service {
             FileUtils.Compress(TEMPLATE_DIR_PATH, COMPRESS_FILE_PATH);
             CryptUtils.FileEncrypt(COMPRESS_FILE_PATH, CRYPTED_FILE_PATH, LibResource.PASSWORD);
             FileUtils.DeleteFile(COMPRESS_FILE_PATH);
+            FileUtils.DeleteFolder(TEMPLATE_DIR_PATH);
             return true;
         }
         public bool DeCrypt(string srcFilePath, string dstDirPath) {
@@ -31,14 +32,15 @@ namespace CryptLibrary.service {
             FileUtils.DeleteFolder(TEMPLATE_DIR_PATH);
             FileUtils.CreateFolder(TEMPLATE_DIR_PATH);
             FileUtils.DeleteFile(COMPRESS_FILE_PATH);
-            {
-                CryptUtils.FileDecrypt(srcFilePath, COMPRESS_FILE_PATH, Properties.LibResource.PASSWORD);
+            if (!CryptUtils.FileDecrypt(srcFilePath, COMPRESS_FILE_PATH, Properties.LibResource.PASSWORD)) {
+                return false;
             }
             FileUtils.Extract(COMPRESS_FILE_PATH, TEMPLATE_DIR_PATH);
             string FILEPATH = FileUtils.FindFirstFile(TEMPLATE_DIR_PATH,null);
             string DST_FILE_PATH = FileUtils.JoinPath(dstDirPath, FileUtils.GetFileName(FILEPATH));
             FileUtils.CopyFile(FILEPATH, DST_FILE_PATH);
             FileUtils.DeleteFile(COMPRESS_FILE_PATH);
+            FileUtils.DeleteFolder(TEMPLATE_DIR_PATH);
             return true;
         }
         public bool CheckInput(string srcPath, string dstPath) {
