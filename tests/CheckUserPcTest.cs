@@ -17,7 +17,7 @@ namespace Security.Tests
         private static void WriteProperties(string pcName, string ip)
         {
             File.WriteAllLines(LibResource.PROPERTY_PATH, new[] {
-                "# 利用できるパソコン", "", "no separator", "pcName=" + pcName, "ip=" + ip });
+                "# 利用できるパソコン", "", "no separator", "pcName = " + pcName, "ip = " + ip, "memo=a=b" });
         }
 
         [Fact]
@@ -37,7 +37,9 @@ namespace Security.Tests
         public void RefusesOtherIpAddress()
         {
             WriteProperties(SystemUtils.GetMachineName(), "x");
-            Assert.Equal(2, PropertyUtils.LoadProperties(LibResource.PROPERTY_PATH).Count);
+            var properties = PropertyUtils.LoadProperties(LibResource.PROPERTY_PATH);
+            Assert.Equal(3, properties.Count);
+            Assert.Equal("a=b", properties["memo"]);
             Assert.False(CryptService.CheckUserPc());
         }
     }

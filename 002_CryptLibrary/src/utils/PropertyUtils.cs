@@ -20,11 +20,11 @@ namespace CryptLibrary.utils {
                 if (!trimed.Contains(JOIN)) {
                     continue;
                 }
-                string[] keyValue = trimed.Split(JOIN.ToCharArray());
+                string[] keyValue = trimed.Split(JOIN.ToCharArray(), 2);
                 if (keyValue == null||keyValue.Length<2) {
                     continue;
                 }
-                props.Add(keyValue[0], keyValue[1]);
+                props[keyValue[0].Trim()] = keyValue[1].Trim();
             }
             return props;
         }
