@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using CryptLibrary.constants;
 using CryptLibrary.utils;
 using CryptLibrary.service;
 namespace EnCrypt
@@ -41,14 +42,14 @@ namespace EnCrypt
                 // true, and no error is shown either.
                 if (service.EnCrypt(tbSrc.Text, tbDst.Text))
                 {
-                    DialogUtils.showInfoMessage("暗号化が完了しました。", this.Text);
+                    DialogUtils.showInfoMessage(MessageConst.M_COMPLETE_ENCRYPT, this.Text);
                 }
             }
             catch (Exception ex)
             {
                 // Every exception from the encryption call becomes a dialog with its message
                 // appended; exceptions thrown by CheckInput are outside this try.
-                DialogUtils.showErrorMessage("システムエラーが発生しました。\n" + ex.Message);
+                DialogUtils.showErrorMessage(MessageConst.E_SYS + ex.Message);
             }
         }
 
