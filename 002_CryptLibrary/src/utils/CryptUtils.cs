@@ -22,10 +22,8 @@ namespace CryptLibrary.utils
                     aes.Mode = CipherMode.CBC;
                     aes.Padding = PaddingMode.PKCS7;
                     var key = new Rfc2898DeriveBytes(password, 16);
-                    byte[] iSalt = new byte[16];
-                    iSalt = key.Salt;
-                    var cryptKey = key.GetBytes(16);
-                    aes.Key = cryptKey;
+                    byte[] iSalt = key.Salt;
+                    aes.Key = key.GetBytes(16);
                     aes.GenerateIV();
                     ICryptoTransform encryptor = aes.CreateEncryptor(
                         aes.Key, aes.IV);
@@ -75,8 +73,7 @@ namespace CryptLibrary.utils
                 srcStream.Read(iv, 0, 16);
                 aes.IV = iv;
                 //パスワードからキーを作成する
-                var key = (new Rfc2898DeriveBytes(password, iSalt)).GetBytes(16);
-                aes.Key = key;
+                aes.Key = new Rfc2898DeriveBytes(password, iSalt).GetBytes(16);
                 ICryptoTransform decryptor = aes.CreateDecryptor(
                     aes.Key, aes.IV);
                 using (CryptoStream cs = new CryptoStream(

@@ -67,8 +67,7 @@ namespace CryptLibrary.utils {
             }
             //テキストボックスにドラッグされたファイルが1ファイルでも複数ファイルでも
             //最初の奴をセットする。
-            string path = paths[0];
-            tb.Text = path;
+            tb.Text = paths[0];
         }
         /// <summary>
         /// エラーメッセージをポップアップで表示してあげるぅ！
