@@ -28,18 +28,12 @@ namespace EnCrypt
         /// <param name="e">EventArgs</param>
         private void BtnEncode_Click(object sender, EventArgs e)
         {
-            // A new service instance is created on every click, so nothing carries over between
-            // runs.
             CryptService service = new CryptService();
-            // CheckInput returning false ends the click before the try block, so any message for
-            // bad input has to come from inside CheckInput; nothing is shown here.
             if (!service.CheckInput(tbSrc.Text, tbDst.Text)) return;
 
             // ファイル暗号化
             try
             {
-                // A false result from EnCrypt is silent: the completion message appears only on
-                // true, and no error is shown either.
                 if (service.EnCrypt(tbSrc.Text, tbDst.Text))
                 {
                     DialogUtils.showInfoMessage(MessageConst.M_COMPLETE_ENCRYPT, this.Text);
@@ -47,8 +41,6 @@ namespace EnCrypt
             }
             catch (Exception ex)
             {
-                // Every exception from the encryption call becomes a dialog with its message
-                // appended; exceptions thrown by CheckInput are outside this try.
                 DialogUtils.showErrorMessage(MessageConst.E_SYS + ex.Message);
             }
         }
@@ -60,8 +52,6 @@ namespace EnCrypt
         /// <param name="e">EventArgs</param>
         private void BtnRefSrc_Click(object sender, EventArgs e)
         {
-            // The second argument is passed as an empty string; the chosen path is written into
-            // tbSrc.
             DialogUtils.OpenFileDialog(tbSrc, "");
         }
 
@@ -92,8 +82,6 @@ namespace EnCrypt
         /// <param name="e">イベント引数</param>
         private void TbSrc_DragDrop(object sender, DragEventArgs e)
         {
-            // Source and destination boxes share the same drop handler, which works from the
-            // sender, so each drop lands in the box it was dropped on.
             DialogUtils.HandleDragDrop(sender, e);
         }
 
@@ -123,8 +111,6 @@ namespace EnCrypt
         /// <param name="disposing">破棄フラグ</param>
         protected override void Dispose(bool disposing)
         {
-            // Only managed components are released when disposing is true; the base call must
-            // still run in both cases.
             if (disposing && (components != null))
             {
                 components.Dispose();
